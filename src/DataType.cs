@@ -1,0 +1,7 @@
+namespace Jace {
+    
+    public enum DataType {
+        Integer,
+        String
+    }
+}
